@@ -1,0 +1,9 @@
+namespace Solrevia.ApplicationBlocks.ConfigurationHelper
+{
+    /// <summary>
+    /// Marker base type constraining what IConfigFile may hold.
+    /// </summary>
+    public abstract class IConfigFileItem
+    {
+    }
+}
