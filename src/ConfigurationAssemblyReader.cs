@@ -9,9 +9,7 @@ namespace Solrevia.ApplicationBlocks.ConfigurationHelper
     {
         public static Configuration GetConfigurationFromAssembly(Assembly assembly)
         {
-            // The file name comes from the executing assembly, not the one passed in; only the
-            // directory depends on the argument.
-            string configFileName = System.IO.Path.GetFileName(Assembly.GetExecutingAssembly().Location);
+            string configFileName = System.IO.Path.GetFileName(assembly.Location);
             string directoryPath = "";
             HttpContext context = HttpContext.Current;
             // Web
