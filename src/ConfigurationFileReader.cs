@@ -13,11 +13,11 @@ namespace Solrevia.ApplicationBlocks.ConfigurationHelper
             // Deserialize may return null for an empty document, in which case setting the
             // environment below throws.
             T config = default(T);
-            using (FileStream FileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+            using (FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
             {
-                XmlSerializer XmlSerializer = new XmlSerializer(typeof(T));
+                XmlSerializer serializer = new XmlSerializer(typeof(T));
                 // T must be XML-serializable with public members matching the file's elements.
-                config = (T)XmlSerializer.Deserialize(FileStream);
+                config = (T)serializer.Deserialize(fileStream);
             }
             // Set after deserialization so Current picks the requested environment regardless of
             // the file's contents.
