@@ -36,7 +36,7 @@ namespace Solrevia.ApplicationBlocks.ConfigurationHelper
                 Configuration config = GetConfigurationFromAssembly(assembly);
                 if (config != null)
                 {
-                    ConnectionStringsSection cssSection = config.ConnectionStrings as ConnectionStringsSection;
+                    ConnectionStringsSection cssSection = config.ConnectionStrings;
                     if (cssSection != null)
                     {
                         ConnectionStringSettings settings = cssSection.ConnectionStrings[connectionStringKey];
@@ -65,7 +65,7 @@ namespace Solrevia.ApplicationBlocks.ConfigurationHelper
                 Configuration config = GetConfigurationFromAssembly(assembly);
                 if (config != null)
                 {
-                    AppSettingsSection appSettingSection = config.AppSettings as AppSettingsSection;
+                    AppSettingsSection appSettingSection = config.AppSettings;
                     if (appSettingSection != null)
                     {
                         KeyValueConfigurationElement setting = appSettingSection.Settings[appSettingKey];

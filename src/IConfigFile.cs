@@ -22,7 +22,7 @@ namespace Solrevia.ApplicationBlocks.ConfigurationHelper
                         return this.Prod;
                 }
                 // Reached only for enum values outside Dev, Staging and Prod.
-                return (T)((object)null);
+                return null;
             } 
         }
     }
