@@ -17,8 +17,7 @@ namespace Solrevia.ApplicationBlocks.ConfigurationHelper
         {
             ProjectConfigurationCollection cols = GetElements(sectionGroupName);
             // Returns null when no project has this name.
-            ProjectConfigurationElement e = cols[projectKey];
-            return e;
+            return cols[projectKey];
         }
     }
 }
